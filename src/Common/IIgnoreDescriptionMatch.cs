@@ -1,0 +1,3 @@
+namespace AudioConnect.Common {
+  public interface IIgnoreDescriptionMatch {}
+}

@@ -1,0 +1,8 @@
+namespace AudioConnect.Ipc
+{
+    public enum IpcStatus
+    {
+        NotReady,
+        Ready
+    }
+}
