@@ -5,6 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
 using AudioConnect.Ipc.Messages;
+using AudioConnect.Startup;
 using Google.Protobuf;
 using Xunit;
 
@@ -63,6 +64,15 @@ namespace AudioConnect.Tests
             }
 
             Assert.Contains("Missing arg --message-port", error.ToString());
+        }
+
+        [Theory]
+        [InlineData("--main-process-id=1", "--audio-port=2")]
+        [InlineData("--main-process-id=1", "--audio-port=2", "--message-port=three")]
+        [InlineData("--main-process-id=1", "--audio-port=2", "--message-port=3", "--logs-folder=a=b")]
+        public void ArgsReaderRefusesAMissingOrUnreadableValue(params string[] args)
+        {
+            Assert.Throws<InvalidOperationException>(() => new ArgsReader().Read(args));
         }
 
         private static TcpListener Listen()
