@@ -7,7 +7,7 @@ using AudioConnect.Utils;
 namespace AudioConnect.Analytics {
   public static class Analytics {
     public static void SendException(Exception exception, string message = null) {
-      Report($"exception {exception.GetType().Name}: {message ?? exception.Message}");
+      Report(message == null ? exception.ToString() : message + ": " + exception);
     }
 
     public static void SendEvent(string category, string action, string label) {
