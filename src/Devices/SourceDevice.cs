@@ -10,8 +10,9 @@ namespace AudioConnect.Devices {
       IsSystemDefault = isSystemDefault;
       try {
         using (var client = realDevice.AudioClient) {
-          SampleRate = client.MixFormat.SampleRate;
-          Channels = client.MixFormat.Channels;
+          var mixFormat = client.MixFormat;
+          SampleRate = mixFormat.SampleRate;
+          Channels = mixFormat.Channels;
         }
       } catch (System.Exception e) {
         Utils.Logger.Warn($"Can't read the mix format of {DisplayName}: {e.Message}");
