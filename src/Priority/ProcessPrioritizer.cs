@@ -30,11 +30,13 @@ namespace AudioConnect.Priority
         private void SetPriorities(ProcessPriorityClass priority)
         {
             // Enumeration is lazy, so the current process is changed before the main process is
-            // looked up. GetProcessById runs outside SetPriority's catch and throws if that id is
-            // not running.
+            // looked up; a main process that is no longer running is reported like a refused change.
             foreach (var process in GetProcesses())
             {
-                SetPriority(process, priority);
+                using (process)
+                {
+                    SetPriority(process, priority);
+                }
             }
         }
 
@@ -42,7 +44,18 @@ namespace AudioConnect.Priority
         private IEnumerable<Process> GetProcesses()
         {
             yield return Process.GetCurrentProcess();
-            yield return Process.GetProcessById(_mainProcessId);
+            Process mainProcess = null;
+            try
+            {
+                mainProcess = Process.GetProcessById(_mainProcessId);
+            }
+            catch (ArgumentException exception)
+            {
+                Analytics.Analytics.SendEvent("session", "can't change the process' priority", exception.Message);
+                Analytics.Analytics.SendException(exception);
+            }
+
+            if (mainProcess != null) yield return mainProcess;
         }
 
         private static void SetPriority([NotNull] Process process, ProcessPriorityClass priority)

@@ -73,9 +73,9 @@ namespace AudioConnect.Startup
             var foundEntry = strings.FirstOrDefault(element => element.StartsWith(argName));
             if (foundEntry == null) return null;
 
-            // There must be exactly one '=': "--audio-port=5000" gives ("--audio-port", "5000"), a
-            // value containing '=' throws, and "--app-version=" yields an empty value.
-            var foundEntrySplit = foundEntry.Split(new[] {"="}, StringSplitOptions.None);
+            // The split is at the first '=': "--audio-port=5000" gives ("--audio-port", "5000"), a
+            // value keeps any further '=', and "--app-version=" yields an empty value.
+            var foundEntrySplit = foundEntry.Split(new[] {"="}, 2, StringSplitOptions.None);
             if (foundEntrySplit.Length != 2)
                 throw new InvalidOperationException($"Can't parse the arg value {foundEntry}");
 

@@ -79,6 +79,16 @@ namespace AudioConnect.Tests {
     }
 
     [Fact]
+    public async Task AFormatThatCannotBeMadeIsReturnedAsAnError() {
+      var message = StartCapture(Device(DataFlow.Capture).ID).StartCapture;
+      message.TargetFormat.Bits = 8;
+
+      var result = await _starter.Start(message).ToTask();
+
+      Assert.IsType<ArgumentOutOfRangeException>(result.LeftToList().Single());
+    }
+
+    [Fact]
     public void PlaysSilenceOnTheCapturedOutputUntilTheCaptureStops() {
       var speakers = Device(DataFlow.Render);
       using (var sent = new Recorder<IpcBackendMessage>(_sendBus.Stream()))

@@ -69,7 +69,6 @@ namespace AudioConnect.Tests
         [Theory]
         [InlineData("--main-process-id=1", "--audio-port=2")]
         [InlineData("--main-process-id=1", "--audio-port=2", "--message-port=three")]
-        [InlineData("--main-process-id=1", "--audio-port=2", "--message-port=3", "--logs-folder=a=b")]
         public void ArgsReaderRefusesAMissingOrUnreadableValue(params string[] args)
         {
             Assert.Throws<InvalidOperationException>(() => new ArgsReader().Read(args));

@@ -118,6 +118,19 @@ namespace AudioConnect.Tests
             }
         }
 
+        [Fact]
+        public void ChangesItsOwnPriorityWhenTheMainProcessHasExited()
+        {
+            using (new IpcPriorityService(_receiveBus, new ProcessPrioritizer(int.MaxValue)).Start(Scheduler.Immediate).Subscribe())
+            {
+                _receiveBus.Send(new IpcJvmMessage {ChangeProcessPriority = new IpcChangeProcessPriorityMessage {ShouldBeIncreased = true}});
+                Assert.Equal(ProcessPriorityClass.High, Process.GetCurrentProcess().PriorityClass);
+
+                _receiveBus.Send(new IpcJvmMessage {ChangeProcessPriority = new IpcChangeProcessPriorityMessage {ShouldBeIncreased = false}});
+                Assert.Equal(ProcessPriorityClass.Normal, Process.GetCurrentProcess().PriorityClass);
+            }
+        }
+
         private static string Broadcast(IPAddress address, IPAddress mask)
         {
             var bytes = address.GetAddressBytes();

@@ -44,7 +44,7 @@ namespace AudioConnect.Ipc.Capture {
           return Observable
             .Merge(
               Observable
-                .Return(Create(device, message.TargetFormat, message.EventSyncEnabled))
+                .Defer(() => Observable.Return(Create(device, message.TargetFormat, message.EventSyncEnabled)))
                 .SelectMany(capture => capture.Start().Finally(capture.Dispose))
                 .Select(Right<Exception, bool>)
                 .DoOnError(OnCaptureError)
