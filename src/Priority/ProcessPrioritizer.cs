@@ -51,8 +51,7 @@ namespace AudioConnect.Priority
             }
             catch (ArgumentException exception)
             {
-                Analytics.Analytics.SendEvent("session", "can't change the process' priority", exception.Message);
-                Analytics.Analytics.SendException(exception);
+                ReportRefusedChange(exception);
             }
 
             if (mainProcess != null) yield return mainProcess;
@@ -71,9 +70,14 @@ namespace AudioConnect.Priority
             {
                 // Failures are reported and swallowed so that one process refusing the change does
                 // not stop the other.
-                Analytics.Analytics.SendEvent("session", "can't change the process' priority", exception.Message);
-                Analytics.Analytics.SendException(exception);
+                ReportRefusedChange(exception);
             }
+        }
+
+        private static void ReportRefusedChange(Exception exception)
+        {
+            Analytics.Analytics.SendEvent("session", "can't change the process' priority", exception.Message);
+            Analytics.Analytics.SendException(exception);
         }
     }
 }
