@@ -51,10 +51,7 @@ namespace AudioConnect.Ipc.Capture {
       var sendStartedNotification = Observable
         .Interval(TimeSpan.FromMilliseconds(50))
         .Where(t => hasStarted)
-        .Do(t => {
-          NotifySuccessfullyStarted();
-          return;
-        })
+        .Do(t => NotifySuccessfullyStarted())
         .Take(1)
         .IgnoreElements()
         .Select(t => Unit.Default);
@@ -67,11 +64,11 @@ namespace AudioConnect.Ipc.Capture {
               // A failure is reported to the front end as a message rather than ending the stream,
               // so later capture messages are still handled.
               case LanguageExt.LeftCase<Exception, bool> left:
-                OnCaptureError((Exception) left);
+                OnCaptureError(left);
                 break;
 
               case LanguageExt.RightCase<Exception, bool> right:
-                hasStarted = (bool) right;
+                hasStarted = right;
                 break;
 
               default:
