@@ -50,8 +50,7 @@ namespace AudioConnect.Ipc.Priority
         /// </summary>
         private static bool IsPrioritizeMessage(IpcJvmMessage message)
         {
-            bool isPrioritizeMessage = message.ChangeProcessPriority != null;
-            return isPrioritizeMessage;
+            return message.ChangeProcessPriority != null;
         }
     }
 }
