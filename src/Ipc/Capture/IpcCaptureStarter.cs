@@ -23,11 +23,11 @@ namespace AudioConnect.Ipc.Capture {
     private readonly AudioConverterFactory _converterFactory;
     private readonly SilencePlayer _silencePlayer;
 
-    public IpcCaptureStarter(IpcAudioBus bus, AudioSourceStore store, AudioCaptureFactory audioCaptureFactory, AudioConverterFactory factory, SilencePlayer silencePlayer) {
+    public IpcCaptureStarter(IpcAudioBus bus, AudioSourceStore store, AudioCaptureFactory audioCaptureFactory, AudioConverterFactory converterFactory, SilencePlayer silencePlayer) {
       _bus = bus ?? throw new ArgumentNullException(nameof(bus));
       _store = store ?? throw new ArgumentNullException(nameof(store));
       _audioCaptureFactory = audioCaptureFactory ?? throw new ArgumentNullException(nameof(audioCaptureFactory));
-      _converterFactory = factory ?? throw new ArgumentNullException(nameof(factory));
+      _converterFactory = converterFactory ?? throw new ArgumentNullException(nameof(converterFactory));
       _silencePlayer = silencePlayer ?? throw new ArgumentNullException(nameof(silencePlayer));
     }
 
@@ -118,8 +118,8 @@ namespace AudioConnect.Ipc.Capture {
     }
 
     private void OnCaptureError(Exception exception) {
-      var id = exception.TryGetHResult();
-      Logger.Error("Capture error: " + exception.Message + " (" + (id ?? "no HResult") + ")");
+      var hResult = exception.TryGetHResult();
+      Logger.Error("Capture error: " + exception.Message + " (" + (hResult ?? "no HResult") + ")");
 
       if (ShouldSendException(exception)) {
         AudioConnect.Analytics.Analytics.SendException(exception, null);
