@@ -45,9 +45,9 @@ namespace AudioConnect.Startup
             return arg?.Value;
         }
 
-        private static int ReadRequiredInt([NotNull] string[] strings, string argName)
+        private static int ReadRequiredInt([NotNull] string[] args, string argName)
         {
-            var entryNullable = Find(strings, argName);
+            var entryNullable = Find(args, argName);
             if (entryNullable == null) throw new InvalidOperationException("Missing arg " + argName);
 
             var entry = entryNullable.Value;
@@ -66,11 +66,11 @@ namespace AudioConnect.Startup
             }
         }
 
-        private static KeyValuePair<string, string>? Find(string[] strings, string argName)
+        private static KeyValuePair<string, string>? Find(string[] args, string argName)
         {
             // This is a prefix match and the first hit wins, so an argument whose name merely
             // begins with argName also matches. Elements are expected to be non-null.
-            var foundEntry = strings.FirstOrDefault(element => element.StartsWith(argName));
+            var foundEntry = args.FirstOrDefault(element => element.StartsWith(argName));
             if (foundEntry == null) return null;
 
             // The split is at the first '=': "--audio-port=5000" gives ("--audio-port", "5000"), a
